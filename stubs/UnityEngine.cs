@@ -35,7 +35,7 @@ public class GameObject
     public static List<GameObject> scene = new();
     public string name;
     public Transform transform;
-    List<Component> _components = new();
+    private List<Component> _components = new();
 
     public GameObject(string name)
     {
