@@ -9,7 +9,6 @@ public class Example
     public Example(params string[] axes)
     {
         GameObject.scene.Clear();
-        Time.fixedTime = 0;
         Input.axes["Horizontal"] = axes.Length > 0 ? float.Parse(axes[0]) : 0;
         Input.axes["Vertical"] = axes.Length > 1 ? float.Parse(axes[1]) : 0;
         player = new("Player");
@@ -35,7 +34,6 @@ public class Example
     public string Frame()
     {
         Time.deltaTime = 0.25f;
-        Time.fixedTime += Time.deltaTime;
         Send("Update");
         foreach (Transform tile in ground.groundContainer.transform)
         {

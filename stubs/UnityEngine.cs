@@ -20,7 +20,7 @@ public struct Quaternion
 
 public static class Time
 {
-    public static float deltaTime, fixedTime;
+    public static float deltaTime;
 }
 
 public static class Input

@@ -22,7 +22,7 @@ public class ExampleTests : Example
     [Theory]
     [InlineData("Background", -0.5, 0)]
     [InlineData("Mover", 1, 0)]
-    [InlineData("Player", 0.75 / 40, -1.5 / 40)]
+    [InlineData("Player", 0.5 / 40, -1.0 / 40)]
     public void ObjectMoves(string name, double x, double y)
     {
         Frame();

@@ -7,6 +7,6 @@ public class PlayerController : MonoBehaviour
     {
         float x = Input.GetAxis("Horizontal") / 40 ;
         float y = Input.GetAxis("Vertical") / 40;
-        gameObject.transform.Translate(new Vector3(x * Time.fixedTime, y * Time.fixedTime));
+        gameObject.transform.Translate(new Vector3(x * Time.deltaTime, y * Time.deltaTime));
     }
 }
