@@ -13,7 +13,6 @@ public class SpeedController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var vec = new Vector3(speed * Time.deltaTime, 0, 0);
-        gameObject.transform.Translate(vec);
+        gameObject.transform.Translate(new Vector3(speed * Time.deltaTime, 0, 0));
     }
 }
